@@ -634,7 +634,6 @@ namespace Galvetix.MailChecker.WinUI {
 				MessageBox.Show(ex.Message);
 			}
 			finally {
-				this.formConfig.Dispose();
 				init_MailCheckTimer();
 			}
 		}
@@ -644,6 +643,7 @@ namespace Galvetix.MailChecker.WinUI {
 			this.formAccount = new Form_Account(Form_Account.Enum_EditType.Add, dr);
 			this.formAccount.EventAccountCommit += new Form_Account.EventAccountCommitEventHandler(formAccount_EventAccountCommit);
 			this.formAccount.ShowDialog();
+			this.formAccount.Dispose();
 		}
 
 		private void button_Up_Click(object sender, EventArgs e) {
@@ -656,6 +656,7 @@ namespace Galvetix.MailChecker.WinUI {
 					this.formAccount = new Form_Account(Form_Account.Enum_EditType.Mod, dr);
 					this.formAccount.EventAccountCommit += new Form_Account.EventAccountCommitEventHandler(formAccount_EventAccountCommit);
 					this.formAccount.ShowDialog();
+					this.formAccount.Dispose();
 				}
 			}
 			catch {}
@@ -682,6 +683,7 @@ namespace Galvetix.MailChecker.WinUI {
 					this.formAccount = new Form_Account(Form_Account.Enum_EditType.Add, NewRow);
 					this.formAccount.EventAccountCommit += new Form_Account.EventAccountCommitEventHandler(formAccount_EventAccountCommit);
 					this.formAccount.ShowDialog();
+					this.formAccount.Dispose();
 				}
 			}
 			catch {}
@@ -723,8 +725,6 @@ namespace Galvetix.MailChecker.WinUI {
 				MessageBox.Show(ex.Message);
 			}
 			finally {
-				formAccount.Dispose();
-
 				Display_RunMode();
 			}
 		}
