@@ -362,7 +362,7 @@ namespace Galvetix.MailChecker.WinUI
 		{
 			string browserPath = "";
 
-			RegistryKey key = Registry.ClassesRoot.OpenSubKey(keyPath);
+			using (RegistryKey key = Registry.ClassesRoot.OpenSubKey(keyPath))
 			if (key != null) 
 			{
 				string s = (string)key.GetValue(string.Empty);

@@ -454,6 +454,7 @@ namespace Galvetix.MailChecker.WinUI {
 			init_Icon();
 			icon_MassageQueuing_Array = new Icon[3] { icon_MassageQueuing_1, icon_MassageQueuing_2, icon_MassageQueuing_3 };
 			mailerPath = GetDefaultMailerExePath();
+			init_ToolTips();
 		}
 
 		private void init_Icon() {
@@ -697,7 +698,9 @@ namespace Galvetix.MailChecker.WinUI {
 					if (result == DialogResult.OK) {
 
 						bindingSource.RemoveCurrent();
-						rule_Account.Save(dataSet_Account);
+						if (!rule_Account.Save(dataSet_Account)) {
+							MessageBox.Show("アカウント情報を保存できませんでした。");
+						}
 						setBindings();
 
 						Display_RunMode();
@@ -718,7 +721,9 @@ namespace Galvetix.MailChecker.WinUI {
 					default:
 						break;
 				}
-				rule_Account.Save(dataSet_Account);
+				if (!rule_Account.Save(dataSet_Account)) {
+					MessageBox.Show("アカウント情報を保存できませんでした。");
+				}
 				setBindings();
 			}
 			catch (Exception ex) {
@@ -923,7 +928,7 @@ namespace Galvetix.MailChecker.WinUI {
 			if (0 < dataSet_Account.Account.Count) {
 				button_Up.Enabled = true;
 				button_Del.Enabled = true;
-				button_Copy.Enabled = true;
+				button_Copy.Enabled = dataSet_Account.Account.Count < MAX_ACCOUNT_COUNT;
 			}
 			else {
 				button_Up.Enabled = false;
@@ -935,8 +940,6 @@ namespace Galvetix.MailChecker.WinUI {
 			toolStripMenuItem_Mailer.Enabled = true;
 			toolStripMenuItem_Config.Enabled = true;
 			toolStripMenuItem_Version.Enabled = true;
-
-			init_ToolTips();
 		}
 
 		private void Display_DisabledMode() {
@@ -1011,10 +1014,9 @@ namespace Galvetix.MailChecker.WinUI {
 
 		private void run_MailCheck() {
 
-			timer_MailCheck.Enabled = false;
-
 			if (0 < dataSet_Account.Account.Count) {
 
+				timer_MailCheck.Enabled = false;
 				Display_DisabledMode();
 
 				toolStripStatusLabel_Status.Text = "新着確認中...";
@@ -1043,16 +1045,17 @@ namespace Galvetix.MailChecker.WinUI {
 
 				using (Rule_Mail MailCheck = new Rule_Mail(rowAccount)) {
 
-					MailCheck.EventMailCheckStart += new Rule_Mail.EventMailCheckStartEventHandler(mail_EventMailCheckStart);
-					MailCheck.EventMailCheckEnd += new Rule_Mail.EventMailCheckEndEventHandler(mail_EventMailCheckEnd);
-					MailCheck.EventMailCheckErr += new Rule_Mail.EventMailCheckErrEventHandler(mail_EventMailCheckErr);
+					//画面の更新は UI スレッドで行う
+					MailCheck.EventMailCheckStart += delegate(object s, DataSet_Account.AccountRow dr) { this.Invoke(new Rule_Mail.EventMailCheckStartEventHandler(mail_EventMailCheckStart), s, dr); };
+					MailCheck.EventMailCheckEnd += delegate(object s, DataSet_Account.AccountRow dr) { this.Invoke(new Rule_Mail.EventMailCheckEndEventHandler(mail_EventMailCheckEnd), s, dr); };
+					MailCheck.EventMailCheckErr += delegate(object s, DataSet_Account.AccountRow dr, string msg) { this.Invoke(new Rule_Mail.EventMailCheckErrEventHandler(mail_EventMailCheckErr), s, dr, msg); };
 
 					//失敗した場合は再度チェック
 					if (!MailCheck.MailCheck()) {
 						MailCheck.MailCheck();
 					}
 
-					Application.DoEvents();
+					this.Invoke(new MethodInvoker(Application.DoEvents));
 
 				}
 			}
@@ -1218,7 +1221,7 @@ namespace Galvetix.MailChecker.WinUI {
 			string result = "";
 			
 			//コマンドのパスを保存しているレジストリのキー
-			RegistryKey regKey = Registry.ClassesRoot.OpenSubKey(keyPath);
+			using (RegistryKey regKey = Registry.ClassesRoot.OpenSubKey(keyPath))
 			if (regKey != null) {
 
 				//コマンド文字列を取得し、前後の空白を除去する

@@ -106,12 +106,18 @@ namespace Galvetix.MailChecker.WinUI
                     dr.LogonPass = EncryptString(dr.LogonPass, APPLICATION_Encrypt_KEY);
                 }
 
-                //アカウント情報 XML 保存
-                this.dataSet_Account.WriteXml(APPLICATION_SAVE_FOLDER + SAVE_DATA_NAME_ACCOUNT);
-
-                foreach (DataSet_Account.AccountRow dr in this.dataSet_Account.Account)
+                try
                 {
-                    dr.LogonPass = DecryptString(dr.LogonPass, APPLICATION_Encrypt_KEY);
+                    //アカウント情報 XML 保存
+                    this.dataSet_Account.WriteXml(APPLICATION_SAVE_FOLDER + SAVE_DATA_NAME_ACCOUNT);
+                }
+                finally
+                {
+                    //保存に失敗しても、メモリ上のパスワードは平文に戻す
+                    foreach (DataSet_Account.AccountRow dr in this.dataSet_Account.Account)
+                    {
+                        dr.LogonPass = DecryptString(dr.LogonPass, APPLICATION_Encrypt_KEY);
+                    }
                 }
             }
             catch

@@ -278,6 +278,8 @@ namespace Galvetix.MailChecker.WinUI
 			while ( true ) 
 			{
 				size = stream.Read(buffer, 0, buffer.Length);
+				if(size == 0)
+					throw new System.ApplicationException("Connection Closed");
 				workms.Write(buffer, 0, size);
 				readBuffer = enc.GetString(workms.ToArray());
 				
@@ -314,6 +316,8 @@ namespace Galvetix.MailChecker.WinUI
 			while ( true ) 
 			{
 				size = stream.Read(buffer, 0, buffer.Length);
+				if(size == 0)
+					throw new System.ApplicationException("Connection Closed");
 				workms.Write(buffer, 0, size);
 				readBuffer = enc.GetString(workms.ToArray());
 				if(!stream.DataAvailable)

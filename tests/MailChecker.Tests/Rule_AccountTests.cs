@@ -28,6 +28,12 @@ namespace Galvetix.MailChecker.WinUI.Tests
             Assert.False(loaded.IsMessage);
             Assert.Equal(0, loaded.MailCount);
             Assert.Equal((short)110, loaded.PortNo);
+
+            // 書き込みに失敗しても、メモリ上のパスワードは平文のまま
+            File.Delete(Path.Combine(DataFolder, "Account.xml"));
+            Directory.CreateDirectory(Path.Combine(DataFolder, "Account.xml"));
+            Assert.False(rule.Save(rule.DataSet_Account));
+            Assert.Equal("secret-pass", row.LogonPass);
         }
 
         [Fact]

@@ -1,4 +1,11 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Security;
+using System.Net.Sockets;
+using System.Security.Cryptography.X509Certificates;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace Galvetix.MailChecker.WinUI.Tests
@@ -75,6 +82,46 @@ namespace Galvetix.MailChecker.WinUI.Tests
             Assert.Equal(new[] { "start:taro", "err:taro", "end:taro" }, events);
             Assert.Contains("メールをチェックできませんでした。", errMessage);
             Assert.Equal(0, row.MailCount);
+        }
+
+        /// <summary>
+        /// 1 行を送り終える前に接続を閉じる、1 回限りのサーバーを起動します。
+        /// </summary>
+        private static void StartServerThatClosesMidLine(short port, bool ssl)
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, port);
+            listener.Start();
+            listener.BeginAcceptTcpClient(delegate(IAsyncResult ar)
+            {
+                using (TcpClient client = listener.EndAcceptTcpClient(ar))
+                {
+                    Stream stream = client.GetStream();
+                    if (ssl)
+                    {
+                        SslStream sslStream = new SslStream(stream);
+                        sslStream.AuthenticateAsServer(new X509Certificate2("/tmp/mailchecker-pop3/server.pfx", ""));
+                        stream = sslStream;
+                    }
+                    stream.Write(new byte[] { (byte)'+', (byte)'O', (byte)'K' }, 0, 3);
+                    stream.Close();
+                }
+                listener.Stop();
+            }, null);
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void ServerClosesBeforeLineEnds_FailsInsteadOfHanging(bool ssl)
+        {
+            short port = (short)(ssl ? 11996 : 11111);
+            StartServerThatClosesMidLine(port, ssl);
+            DataSet_Account.AccountRow row = NewAccount("taro", "taro-pass", port, ssl);
+
+            Task<bool> check = Task.Run(() => Check(row));
+            Assert.True(check.Wait(10000), "check hung");
+            Assert.False(check.Result);
+            Assert.Equal(new[] { "start:taro", "err:taro", "end:taro" }, events);
         }
     }
 }
