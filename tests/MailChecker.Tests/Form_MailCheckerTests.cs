@@ -55,11 +55,13 @@ namespace Galvetix.MailChecker.WinUI.Tests
         {
             Rule_Account rule = new Rule_Account();
             DataSet_Account.AccountRow row = rule.DataSet_Account.Account.NewAccountRow();
-            row.Name = "taro";
+            // SSL の読み取り待ちは 10 秒: 他のテストの誤ったパスワードの後の、ログインの遅れに耐える
+            row.Name = "hanako";
             row.Server = "localhost";
-            row.PortNo = 11110;
-            row.LogonUser = "taro";
-            row.LogonPass = "taro-pass";
+            row.PortNo = 11995;
+            row.SSL = true;
+            row.LogonUser = "hanako";
+            row.LogonPass = "hanako-pass";
             rule.DataSet_Account.Account.AddAccountRow(row);
             rule.Save(rule.DataSet_Account);
 
@@ -68,7 +70,7 @@ namespace Galvetix.MailChecker.WinUI.Tests
             {
                 RunStartup(delegate(Form_MailChecker form, ToolStripItem status)
                 {
-                    Assert.StartsWith("3件の新着メッセージ", status.Text);
+                    Assert.StartsWith("1件の新着メッセージ", status.Text);
                 });
             }
             finally
