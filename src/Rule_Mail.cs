@@ -148,8 +148,8 @@ namespace Galvetix.MailChecker.WinUI
 		/// <returns>成功時はTrue</returns>
 		public bool MailCheck()
 		{
-			bool f = true;
-			bool g = true;
+			bool result = true;
+			bool isConnect = true;
 
 			string buffer = "";
 			TcpClient tcpClient = new TcpClient();
@@ -163,15 +163,15 @@ namespace Galvetix.MailChecker.WinUI
 				tcpClient.SendTimeout = 2000;
 				try
 				{
-					tcpClient.Connect(this.drAccount.Server, (int)this.drAccount.PortNo);
+					tcpClient.Connect(this.drAccount.Server, this.drAccount.PortNo);
 				}
 				catch(SocketException sex)
 				{
 					if(sex.ErrorCode == ISCONNECT_ERR_NO)
-						g = false;
+						isConnect = false;
 				}
 
-				if(g)
+				if(isConnect)
 				{
 					if(mailCheckStartHandler != null)
 						mailCheckStartHandler(this, this.drAccount);
@@ -217,7 +217,7 @@ namespace Galvetix.MailChecker.WinUI
 						SendData(sslStream, "STAT\r\n");
 						buffer = ReceiveData(sslStream);
 					}
-					int intCount = int.Parse(buffer.Split((char)' ')[1]);
+					int intCount = int.Parse(buffer.Split(' ')[1]);
                                         
 					if(this.drAccount.MailCount < intCount)
 						this.drAccount.IsMessage = true;
@@ -232,7 +232,7 @@ namespace Galvetix.MailChecker.WinUI
 			{
 				if(mailCheckErrHandler != null)
 					mailCheckErrHandler(this, this.drAccount, "メールをチェックできませんでした。" + System.Environment.NewLine + "設定を見直してください");
-				f = false;
+				result = false;
 			}
 			finally
 			{
@@ -245,7 +245,7 @@ namespace Galvetix.MailChecker.WinUI
 				if(mailCheckEndHandler != null)
 					mailCheckEndHandler(this, this.drAccount);
 			}
-			return f;
+			return result;
 		}
 
 		/// <summary>
