@@ -133,7 +133,7 @@ namespace Galvetix.MailChecker.WinUI
 
 		protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, System.Windows.Forms.Keys keyData)
 		{
-			bool f = true;
+			bool result = true;
 			switch (keyData)
 			{
 					#region RETURNキー
@@ -149,7 +149,7 @@ namespace Galvetix.MailChecker.WinUI
 						{
 							if(((TextBox)this.ActiveControl).Multiline)
 							{
-								f = false;
+								result = false;
 							}
 							else
 							{
@@ -158,7 +158,7 @@ namespace Galvetix.MailChecker.WinUI
 						}
 						else if(this.ActiveControl.GetType().ToString() == "System.Windows.Forms.Button")
 						{
-							f = false;
+							result = false;
 						}
 						else
 						{
@@ -196,17 +196,17 @@ namespace Galvetix.MailChecker.WinUI
 					{
 						if(this.ActiveControl.GetType().ToString() == "System.Windows.Forms.ComboBox" && ((ComboBox)this.ActiveControl).DroppedDown)
 						{
-							f = false;
+							result = false;
 						}
 						else if(this.ActiveControl.GetType().ToString() == "System.Windows.Forms.ListView")
 						{
-							f = false;
+							result = false;
 						}
 						else if(this.ActiveControl.GetType().ToString() == "System.Windows.Forms.TextBox")
 						{
 							if(((TextBox)this.ActiveControl).Multiline)
 							{
-								f = false;
+								result = false;
 							}
 							else
 							{
@@ -238,17 +238,17 @@ namespace Galvetix.MailChecker.WinUI
 					{
 						if(this.ActiveControl.GetType().ToString() == "System.Windows.Forms.ComboBox" && ((ComboBox)this.ActiveControl).DroppedDown)
 						{
-							f = false;
+							result = false;
 						}
 						else if(this.ActiveControl.GetType().ToString() == "System.Windows.Forms.ListView")
 						{
-							f = false;
+							result = false;
 						}
 						else if(this.ActiveControl.GetType().ToString() == "System.Windows.Forms.TextBox")
 						{
 							if(((TextBox)this.ActiveControl).Multiline)
 							{
-								f = false;
+								result = false;
 							}
 							else
 							{
@@ -271,16 +271,16 @@ namespace Galvetix.MailChecker.WinUI
 					break;
 
 				case Keys.Right:
-					f = false;
+					result = false;
 					break;
 
 					#endregion
 
 				default:
-					f = false;
+					result = false;
 					break;
 			}
-			return f;
+			return result;
 		}
 
 		/// <summary>
