@@ -162,7 +162,7 @@ namespace Galvetix.MailChecker.WinUI {
 			this.dataGridView_List.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.None;
 			this.dataGridView_List.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
 			this.dataGridView_List.ColumnHeadersVisible = false;
-			this.dataGridView_List.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[2] {
+			this.dataGridView_List.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.メッセージ確認,
             this.nameDataGridViewTextBoxColumn});
 			this.dataGridView_List.DataSource = this.accountBindingSource;
@@ -392,7 +392,7 @@ namespace Galvetix.MailChecker.WinUI {
 			// statusStrip_Status
 			// 
 			this.statusStrip_Status.AutoSize = false;
-			this.statusStrip_Status.Items.AddRange(new System.Windows.Forms.ToolStripItem[1] {
+			this.statusStrip_Status.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripStatusLabel_Status});
 			this.statusStrip_Status.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
 			this.statusStrip_Status.Location = new System.Drawing.Point(0, 196);
@@ -865,7 +865,7 @@ namespace Galvetix.MailChecker.WinUI {
 			int strBLen = 0; //文字列のバイト数
 			int strLen = 0; //文字列の文字数
 			int padCntLen, padCntRight, padCntLeft = 0;
-			string seisu = "";
+			string blank = "";
 
 			string returnValue;
 			foreach (char c in str) {
@@ -881,28 +881,27 @@ namespace Galvetix.MailChecker.WinUI {
 				//文字列全体の文字数を得る
 				strLen++;
 			}
-			returnValue = "";
-			returnValue = returnValue + str.Substring(0, strLen);
+			returnValue = str.Substring(0, strLen);
 
 			padCntLen = byteLen - strBLen;
 
 			if (padType == 0) { //0:右補正
-				returnValue = returnValue + seisu.PadRight(padCntLen, ' ');
+				returnValue = returnValue + blank.PadRight(padCntLen, ' ');
 
 			}
 			else if (padType == 1) { //1:左補正
-				returnValue = seisu.PadRight(padCntLen, ' ') + returnValue;
+				returnValue = blank.PadRight(padCntLen, ' ') + returnValue;
 			}
 			else { //左右補正
 
-				padCntLeft = (int)Math.Floor(Convert.ToDouble(padCntLen / 2));
-				padCntRight = (int)Math.Floor(Convert.ToDouble(padCntLen / 2));
+				padCntLeft = padCntLen / 2;
+				padCntRight = padCntLen / 2;
 
 				if (padCntLen != padCntLeft + padCntRight) {
 					padCntRight += 1;
 				}
 
-				returnValue = seisu.PadRight(padCntLeft, ' ') + returnValue + seisu.PadRight(padCntRight, ' ');
+				returnValue = blank.PadRight(padCntLeft, ' ') + returnValue + blank.PadRight(padCntRight, ' ');
 			}
 
 			return returnValue;
