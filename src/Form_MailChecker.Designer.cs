@@ -927,7 +927,6 @@ namespace Galvetix.MailChecker.WinUI {
 			if (0 < dataSet_Account.Account.Count) {
 				button_Up.Enabled = true;
 				button_Del.Enabled = true;
-				button_Copy.Enabled = dataSet_Account.Account.Count < MAX_ACCOUNT_COUNT;
 			}
 			else {
 				button_Up.Enabled = false;
